@@ -1,0 +1,63 @@
+using System;
+
+namespace TorlaRel
+{
+    /// <summary>
+    /// Maps an SDK device type to its wrapper class around the library and device handles.
+    /// </summary>
+    public class DeviceFactory
+    {
+        /// <summary>
+        /// Returns null for an unknown type and for PVWTC, which leaves the switch by break.
+        /// Callers must check for null.
+        /// </summary>
+        public static AbstractDevice CreateDevice(DeviceSDK.DSDKTypes type, System.IntPtr hlib, uint hdev)
+        {
+            switch (type)
+            {
+                case DeviceSDK.DSDKTypes.DSDK_Type_Torlarel_4:
+                    return new DeviceBS4(hlib, hdev);
+                case DeviceSDK.DSDKTypes.DSDK_Type_Torlarel_5M:
+                    return new DeviceBS5M(hlib, hdev);
+                case DeviceSDK.DSDKTypes.DSDK_Type_Torlarel_ProxE:
+                    return new DeviceProxE(hlib, hdev);
+                // This type has a display name but no wrapper.
+                case DeviceSDK.DSDKTypes.DSDK_Type_Torlarel_PVWTC:
+                    break;
+                case DeviceSDK.DSDKTypes.DSDK_Type_Torlarel_PVWTC2:
+                    return new DevicePVWTC2(hlib, hdev);
+                case DeviceSDK.DSDKTypes.DSDK_Type_Torlarel_Quasar:
+                    return new DeviceQuasar(hlib, hdev);
+                case DeviceSDK.DSDKTypes.DSDK_Type_Torlarel_UniPass2:
+                    return new DeviceUniPass2(hlib, hdev);
+                case DeviceSDK.DSDKTypes.DSDK_Type_Torlarel_WTC2:
+                    return new DeviceWTC2(hlib, hdev);
+                case DeviceSDK.DSDKTypes.DSDK_Type_Torlarel_IS:
+                    return new DeviceBIS(hlib, hdev);
+                case DeviceSDK.DSDKTypes.DSDK_Type_Torlarel_UniPass_Pro:
+                    return new DeviceUniPassPro(hlib, hdev);
+                case DeviceSDK.DSDKTypes.DSDK_Type_Torlarel_Quasar_7:
+                    return new DeviceQuasar7(hlib, hdev);
+                case DeviceSDK.DSDKTypes.DSDK_Type_Torlarel_UniPass_Pro_2:
+                    return new DeviceUniPassPro2(hlib, hdev);
+                case DeviceSDK.DSDKTypes.DSDK_Type_Torlarel_KeyPass:
+                    return new DeviceKeyPass(hlib, hdev);
+                case DeviceSDK.DSDKTypes.DSDK_Type_Torlarel_Mini:
+                    return new DeviceMini(hlib, hdev);
+                case DeviceSDK.DSDKTypes.DSDK_Type_Torlarel_RFID:
+                    return new DeviceRFID(hlib, hdev);
+                case DeviceSDK.DSDKTypes.DSDK_Type_Torlarel_PVWM:
+                    return new DevicePVWM(hlib, hdev);
+                case DeviceSDK.DSDKTypes.DSDK_Type_Torlarel_PJ:
+                    return new DevicePalmJet(hlib, hdev);
+                case DeviceSDK.DSDKTypes.DSDK_Type_Torlarel_PJ_2:
+                    return new DevicePalmJet2(hlib, hdev);
+                case DeviceSDK.DSDKTypes.DSDK_Type_Torlarel_OSDP:
+                    return new DeviceOSDP(hlib, hdev);
+                case DeviceSDK.DSDKTypes.DSDK_Type_Torlarel_RM_21:
+                    return new DeviceRM21(hlib, hdev);
+            }
+            return null;
+        }
+    }
+}

@@ -1,0 +1,99 @@
+using System;
+
+namespace TorlaRel
+{
+    /// <summary>
+    /// Класс устройства, найденного поиском по сети
+    /// </summary>
+    public class DeviceInfo
+    {
+        public DeviceSDK.DSDK_DEVICE Device { get; private set; }
+
+        public DeviceInfo(DeviceSDK.DSDK_DEVICE device)
+        {
+            Device = device;
+        }
+
+        public override string ToString()
+        {
+            return string.Format("{0} {1}:{2} sn:{3}", TypeToString(Device.type), Device.addr, Device.port, Device.serial);
+        }
+
+        /// <summary>
+        /// TypeToString already returns a string, so ToString only changes the static type.
+        /// </summary>
+        public string Type()
+        {
+            return TypeToString(Device.type).ToString();
+        }  
+
+        public string Ip()
+        {
+            return Device.addr;
+        }
+
+        public string Port()
+        {
+            var dev = Device;
+            return dev.port.ToString();
+        }
+
+        public string Serial()
+        {
+            var dev = Device;
+            return dev.serial.ToString();
+        }
+
+        /// <summary>
+        /// Display name for a type, or "Unknown". The return type is Object, so callers need
+        /// ToString or a cast.
+        /// </summary>
+        static public Object TypeToString(DeviceSDK.DSDKTypes type)
+        {
+            switch (type)
+            {
+                case DeviceSDK.DSDKTypes.DSDK_Type_Torlarel_4:
+                    return "Torlarel 4";
+                case DeviceSDK.DSDKTypes.DSDK_Type_Torlarel_5M:
+                    return "Torlarel 5M";
+                case DeviceSDK.DSDKTypes.DSDK_Type_Torlarel_IS:
+                    return "Torlarel IS";
+                case DeviceSDK.DSDKTypes.DSDK_Type_Torlarel_Mini:
+                    return "Torlarel Mini";
+                case DeviceSDK.DSDKTypes.DSDK_Type_Torlarel_ProxE:
+                    return "Torlarel ProxE";
+                case DeviceSDK.DSDKTypes.DSDK_Type_Torlarel_PVWM:
+                    return "Torlarel PV-WM";
+                case DeviceSDK.DSDKTypes.DSDK_Type_Torlarel_PVWTC:
+                    return "Torlarel PV-WTC (Obsolete)";
+                case DeviceSDK.DSDKTypes.DSDK_Type_Torlarel_PVWTC2:
+                    return "Torlarel PV-WTC2";
+                case DeviceSDK.DSDKTypes.DSDK_Type_Torlarel_Quasar:
+                    return "Torlarel Quasar";
+                case DeviceSDK.DSDKTypes.DSDK_Type_Torlarel_RFID:
+                    return "Torlarel RFID";
+                case DeviceSDK.DSDKTypes.DSDK_Type_Torlarel_UniPass2:
+                    return "Torlarel UniPass2";
+                case DeviceSDK.DSDKTypes.DSDK_Type_Torlarel_WTC2:
+                    return "Torlarel WTC2";
+                case DeviceSDK.DSDKTypes.DSDK_Type_Torlarel_UniPass_Pro:
+                    return "Torlarel UniPass Pro";
+                case DeviceSDK.DSDKTypes.DSDK_Type_Torlarel_PJ:
+                    return "Torlarel PalmJet";
+                case DeviceSDK.DSDKTypes.DSDK_Type_Torlarel_PJ_2:
+                    return "Torlarel PalmJet 2";
+                case DeviceSDK.DSDKTypes.DSDK_Type_Torlarel_Quasar_7:
+                    return "Torlarel Quasar 7";
+                case DeviceSDK.DSDKTypes.DSDK_Type_Torlarel_UniPass_Pro_2:
+                    return "Torlarel UniPass Pro 2";
+                case DeviceSDK.DSDKTypes.DSDK_Type_Torlarel_KeyPass:
+                    return "Torlarel KeyPass";
+                case DeviceSDK.DSDKTypes.DSDK_Type_Torlarel_OSDP:
+                    return "Torlarel OSDP";
+                case DeviceSDK.DSDKTypes.DSDK_Type_Torlarel_RM_21:
+                    return "Torlarel RM-21";
+            }
+            return "Unknown";
+        }
+    }
+}
