@@ -40,7 +40,7 @@ namespace TorlaRel
         /// <summary>
         /// Overwritten by every command, so read it straight after the call that failed.
         /// </summary>
-        public int LastError { get; protected set; }
+        public DeviceSDK.BSSDKErrors LastError { get; protected set; }
         public bool IsConnected { get; protected set; }
 
         public int MaxLogCount { get; set; }

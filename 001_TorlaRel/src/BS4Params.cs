@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using DeviceSDK;
+using static TorlaRel.DeviceSDK;
 
 namespace TorlaRel
 {

@@ -37,13 +37,13 @@ namespace TorlaRel
         /// </summary>
         public uint AddDevice(DeviceSDK.DSDKTypes type, uint serial = 0)
         {
-            return DeviceSDK.dsdk_add_device(HLib, (int)type, serial);
+            return DeviceSDK.dsdk_add_device(HLib, type, serial);
         }
 
         /// <summary>
         /// Последняя ошибка
         /// </summary>
-        public int LastError { get; private set; }
+        public DeviceSDK.BSSDKErrors LastError { get; private set; }
 
 
         /// <summary>

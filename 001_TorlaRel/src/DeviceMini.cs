@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using DeviceSDK;
+using static TorlaRel.DeviceSDK;
 using System;
 
 namespace TorlaRel
@@ -18,7 +18,7 @@ namespace TorlaRel
             // The serial is read from the SDK at construction time. If the call fails to set it,
             // Serial keeps the initial 0, because the return value is not checked.
             UInt32 outserial = 0;
-            DeviceSDK.DeviceSDK.dsdk_get_serial(hlib, hdevice, out outserial);
+            DeviceSDK.dsdk_get_serial(hlib, hdevice, out outserial);
             Serial = outserial;
         }
 
@@ -69,7 +69,7 @@ namespace TorlaRel
 
         public override List<int> SupportedTemplFormatList()
         {
-            return new List<int> { (int)TemplFormat.TEMPL_FORMAT_BIO_2001 };
+            return new List<int> { (int)DSDKTemplateFormat.DSDK_TF_FINGER };
         }
 
         public override int EnrollMinTemplateQuality()

@@ -1,4 +1,4 @@
-using DeviceSDK;
+using static TorlaRel.DeviceSDK;
 using System;
 using System.Collections.Generic;
 
@@ -16,7 +16,7 @@ namespace TorlaRel
             // The serial is read directly from the SDK. Serial stays 0 if the call does not set
             // it.
             UInt32 outserial = 0;
-            DeviceSDK.DeviceSDK.dsdk_get_serial(hlib, hdevice, out outserial);
+            DeviceSDK.dsdk_get_serial(hlib, hdevice, out outserial);
             Serial = outserial;
         }
 
@@ -52,7 +52,7 @@ namespace TorlaRel
 
         public override List<int> SupportedTemplFormatList()
         {
-            return new List<int> { (int)TemplFormat.TEMPL_FORMAT_BIO_3G };
+            return new List<int> { (int)DSDKTemplateFormat.DSDK_TF_PB_PVS };
         }
         public override int EnrollMinTemplateQuality()
         {

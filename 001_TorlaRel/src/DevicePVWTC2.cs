@@ -1,4 +1,4 @@
-using DeviceSDK;
+using static TorlaRel.DeviceSDK;
 using System;
 using System.Collections.Generic;
 
@@ -80,7 +80,7 @@ namespace TorlaRel
 
         public override List<int> SupportedTemplFormatList()
         {
-            return new List<int> { (int)TemplFormat.TEMPL_FORMAT_BIO_3G };
+            return new List<int> { (int)DSDKTemplateFormat.DSDK_TF_PB_PVS };
         }
 
         public override int EnrollMinTemplateQuality()

@@ -1,4 +1,4 @@
-using DeviceSDK;
+using static TorlaRel.DeviceSDK;
 using System;
 using System.Collections.Generic;
 
@@ -21,7 +21,7 @@ namespace TorlaRel
             // The serial is read once from the SDK, and 0 stays if the call does not set it.
             // DeviceName depends on that 0.
             UInt32 outserial = 0;
-            DeviceSDK.DeviceSDK.dsdk_get_serial(hlib, hdevice, out outserial);
+            DeviceSDK.dsdk_get_serial(hlib, hdevice, out outserial);
             Serial = outserial;
         }
 
@@ -60,7 +60,7 @@ namespace TorlaRel
 
         public override List<int> SupportedTemplFormatList()
         {
-            return new List<int> { (int)TemplFormat.TEMPL_FORMAT_SUP_3 };
+            return new List<int> { (int)DSDKTemplateFormat.DSDK_TF_PB_PVS3 };
         }
 
         public override int EnrollMinTemplateQuality()

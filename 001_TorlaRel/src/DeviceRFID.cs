@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using DeviceSDK;
+using static TorlaRel.DeviceSDK;
 using System;
 
 namespace TorlaRel
@@ -18,7 +18,7 @@ namespace TorlaRel
             // The serial is fetched once in the constructor. The SDK result is ignored, so a
             // failed read leaves Serial at 0.
             UInt32 outserial = 0;
-            DeviceSDK.DeviceSDK.dsdk_get_serial(hlib, hdevice, out outserial);
+            DeviceSDK.dsdk_get_serial(hlib, hdevice, out outserial);
             Serial = outserial;
         }
 

@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using DeviceSDK;
+using static TorlaRel.DeviceSDK;
 
 namespace TorlaRel
 {
@@ -65,7 +65,7 @@ namespace TorlaRel
 
         public override List<int> SupportedTemplFormatList()
         {
-            return new List<int> { (int)TemplFormat.TEMPL_FORMAT_SUP_3 };
+            return new List<int> { (int)DSDKTemplateFormat.DSDK_TF_PB_PVS3 };
         }
 
         public override int EnrollMinTemplateQuality()

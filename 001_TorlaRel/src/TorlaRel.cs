@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using System.Text.RegularExpressions;
-using DeviceSDK;
+using static TorlaRel.DeviceSDK;
 
 //Платы фирмы TorlaRel
 namespace TorlaRel
