@@ -17,10 +17,15 @@ namespace TorlaRel.Tests
 
         public static DeviceManager Manager(string devices = Network)
         {
+            UseNetwork(devices);
+            return new DeviceManager();
+        }
+
+        public static void UseNetwork(string devices = Network)
+        {
             string path = Path.Combine(Path.GetTempPath(), $"dsdk-{Guid.NewGuid():N}.txt");
             File.WriteAllText(path, devices);
             Environment.SetEnvironmentVariable("DSDK_STUB_DEVICES", path);
-            return new DeviceManager();
         }
 
         /// <summary>Adds the device to the manager, wraps it and connects it.</summary>

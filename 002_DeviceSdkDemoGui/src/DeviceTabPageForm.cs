@@ -1,4 +1,5 @@
 using TorlaRel;
+using static TorlaRel.DeviceSDK;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -30,30 +31,30 @@ namespace DeviceSdkDemoGui
 		}
 		private void removeUnusedTabs()
 		{
-			if (!CurrentDevice.HasFeature(Features.SysParameters))
+			if (!CurrentDevice.HasFeature(Features.GetSysParams))
 			{
 				deviceSettingsTabControl.TabPages.Remove(SystemPage);
 			}
 
-			if (!CurrentDevice.HasFeature(Features.IO))
+			if (!CurrentDevice.HasFeature(Features.IOConfig))
 			{
 				deviceSettingsTabControl.TabPages.Remove(IOPage);
 			}
-			if (!CurrentDevice.HasFeature(Features.ChildDevices))
+			if (!CurrentDevice.HasFeature(Features.SearchChildren))
 			{
 				deviceSettingsTabControl.TabPages.Remove(ChildsPage);
 			}
 			// The Miscellaneous page stays if any one of its three features is present.
-			if (!CurrentDevice.HasFeature(Features.WorkModelIx) &&
+			if (!CurrentDevice.HasFeature(Features.WorkModels) &&
 				!CurrentDevice.HasFeature(Features.DeviceAction) &&
 				!CurrentDevice.HasFeature(Features.IdentifyCard))
 			{
 				deviceSettingsTabControl.TabPages.Remove(MiscPage);
 			}
 			// The Users page stays if any one of these three features is present.
-			if (!CurrentDevice.HasFeature(Features.Users) &&
-				!CurrentDevice.HasFeature(Features.UpdateLocalChanges) &&
-				!CurrentDevice.HasFeature(Features.AccessAdd))
+			if (!CurrentDevice.HasFeature(Features.User) &&
+				!CurrentDevice.HasFeature(Features.LocalChanges) &&
+				!CurrentDevice.HasFeature(Features.ScanBiometric))
 			{
 				deviceSettingsTabControl.TabPages.Remove(UsersPage);
 			}
@@ -80,16 +81,16 @@ namespace DeviceSdkDemoGui
 			this.tsBtnCreateUser.Enabled = rowSelected;
 			this.tsBtnEditUser.Enabled = rowSelected;
 			this.tsBtnDeleteUser.Enabled = rowSelected;
-			this.tsBtnAddUserToDevice.Enabled = this.tsBtnRemoveUserFromDevice.Enabled = rowSelected && CurrentDevice.HasFeature(Features.Users);
-			this.tsBtnBlockUser.Enabled = this.tsBtnUnblockUser.Enabled = rowSelected && CurrentDevice.HasFeature(Features.UserBlock);
-			this.tsBtnGetLocalChanged.Enabled = rowSelected && CurrentDevice.HasFeature(Features.UpdateLocalChanges);
+			this.tsBtnAddUserToDevice.Enabled = this.tsBtnRemoveUserFromDevice.Enabled = rowSelected && CurrentDevice.HasFeature(Features.User);
+			this.tsBtnBlockUser.Enabled = this.tsBtnUnblockUser.Enabled = rowSelected && CurrentDevice.HasFeature(Features.BlockUser);
+			this.tsBtnGetLocalChanged.Enabled = rowSelected && CurrentDevice.HasFeature(Features.LocalChanges);
 		}
 
 		private void updateChildDevicesList()
 		{
 			// Child lists are shown only for a connected root device with the ChildDevices
 			// feature. ToArray iterates a snapshot of Children.
-			if (!CurrentDevice.IsChildDevice && CurrentDevice.HasFeature(Features.ChildDevices) && CurrentDevice.IsConnected)
+			if (!CurrentDevice.IsChildDevice && CurrentDevice.HasFeature(Features.SearchChildren) && CurrentDevice.IsConnected)
 			{
 				dgvChildDevices.Rows.Clear();
 				foreach (AbstractDevice childDevice in CurrentDevice.Children.ToArray())
@@ -104,21 +105,21 @@ namespace DeviceSdkDemoGui
 		}
 		private void updateSysParamControlsState()
 		{
-			this.tsBtnGetSysParams.Enabled = CurrentDevice.HasFeature(Features.SysParameters);
+			this.tsBtnGetSysParams.Enabled = CurrentDevice.HasFeature(Features.GetSysParams);
 			// Saving is enabled only after a read has filled the panel.
-			this.tsBtnSetSysParams.Enabled = CurrentDevice.HasFeature(Features.SetSysParameters) && sysParamsTableLayoutPanel.Controls.Count > 0;
+			this.tsBtnSetSysParams.Enabled = CurrentDevice.HasFeature(Features.SetSysParams) && sysParamsTableLayoutPanel.Controls.Count > 0;
 		}
 		private void updateIOParamsControlsState()
 		{
-			this.tsBtnGetIO.Enabled = CurrentDevice.HasFeature(Features.IO);
+			this.tsBtnGetIO.Enabled = CurrentDevice.HasFeature(Features.IOConfig);
 			// Saving is enabled only after a read has built the tree.
-			this.tsBtnSetIO.Enabled = CurrentDevice.HasFeature(Features.IO) && tvEvents.Nodes.Count > 0;
+			this.tsBtnSetIO.Enabled = CurrentDevice.HasFeature(Features.IOConfig) && tvEvents.Nodes.Count > 0;
 		}
 		private void updateConnectionPanelButtonsState()
 		{
 			this.btnGetFirmware.Enabled = CurrentDevice.IsConnected;
 			this.btnGetSerial.Enabled = CurrentDevice.IsConnected;
-			this.btnGetUserCount.Enabled = CurrentDevice.IsConnected && CurrentDevice.HasFeature(Features.Users);
+			this.btnGetUserCount.Enabled = CurrentDevice.IsConnected && CurrentDevice.HasFeature(Features.User);
 		}
 
 		private string dbpath => DemoForm.FileUtils.dbpath;
@@ -196,7 +197,7 @@ namespace DeviceSdkDemoGui
         private void getUserCount()
         {
             uint userCount = 0, maxUserCount = 0;
-			if (CurrentDevice.GetUserCount(ref userCount, ref maxUserCount))
+			if (CurrentDevice.GetUserCount(out userCount, out maxUserCount))
 			{
 				lblUserCount.Text = $"User count: {userCount}/{maxUserCount}";
 				addLogMessage($"Get user count: {userCount}/{maxUserCount}");
@@ -224,10 +225,10 @@ namespace DeviceSdkDemoGui
 		}
         private void updateWorkModelControlsState()
         {
-			this.cbWorkModel.Enabled = this.CurrentDevice.HasFeature(Features.WorkModelIx);
-			this.btnRefreshWorkModels.Enabled = this.CurrentDevice.HasFeature(Features.WorkModelIx);
-			this.btnAddWorkModel.Enabled = this.CurrentDevice.HasFeature(Features.WorkModelIx);
-			this.btnRemoveWorkModel.Enabled = this.CurrentDevice.HasFeature(Features.WorkModelIx);
+			this.cbWorkModel.Enabled = this.CurrentDevice.HasFeature(Features.WorkModels);
+			this.btnRefreshWorkModels.Enabled = this.CurrentDevice.HasFeature(Features.WorkModels);
+			this.btnAddWorkModel.Enabled = this.CurrentDevice.HasFeature(Features.WorkModels);
+			this.btnRemoveWorkModel.Enabled = this.CurrentDevice.HasFeature(Features.WorkModels);
 		}
 
 		private void updateDeviceActionControlsState()
@@ -293,7 +294,7 @@ namespace DeviceSdkDemoGui
                 updateUserList();
 				GetFirmwareVersion();
                 getSerial();
-				if (CurrentDevice.HasFeature(Features.Users))
+				if (CurrentDevice.HasFeature(Features.User))
 				{
 					getUserCount();
 				}
@@ -914,7 +915,7 @@ namespace DeviceSdkDemoGui
             using (UserDialog dlg = new UserDialog(user, this.CurrentDevice))
             {
                 dlg.LogNotify += addLogMessage;
-				if (CurrentDevice.HasFeature(Features.AccessAdd))
+				if (CurrentDevice.HasFeature(Features.ScanBiometric))
 				{
 					dlg.FillTemplFormatList();
 				}
@@ -1006,9 +1007,9 @@ namespace DeviceSdkDemoGui
 
 			List<uint> serials = new List<uint>();
 			List<DSDK_USER_TEMPLATE> templates;
-            // On XS devices, the user picks which devices get access. The list comes from the grid
+            // On the identification server (IS), the user picks which devices get access. The list comes from the grid
             // passed to SetDataGridViewDevices, which must have been called first.
-            if (this.CurrentDevice.Type == DSDKTypes.XS)
+            if (this.CurrentDevice.Type == DSDKTypes.DSDK_Type_Torlarel_IS)
             {
 				DeviceAccessDialog deviceAccessDialog = new DeviceAccessDialog();
 				List<DeviceInfo> deviceInfoList = new List<DeviceInfo>();
@@ -1050,7 +1051,7 @@ namespace DeviceSdkDemoGui
 				}
 			}
 			// With the ChildDevices feature, every current child is granted access as well.
-			if (CurrentDevice.HasFeature(Features.ChildDevices))
+			if (CurrentDevice.HasFeature(Features.SearchChildren))
 			{
 				foreach (AbstractDevice child in CurrentDevice.Children)
 				{
@@ -1120,7 +1121,7 @@ namespace DeviceSdkDemoGui
 
         /// <summary>
         /// Pulls one pending change made on the device itself and merges it into the local JSON
-        /// store. Only the Change and Add statuses are handled. Any other status is just logged.
+        /// store. Only the READ and NEW statuses are handled. Any other status is just logged.
         /// </summary>
         private void tsBtnGetLocalChanged_Click(object sender, EventArgs e)
         {
@@ -1129,7 +1130,7 @@ namespace DeviceSdkDemoGui
 			{
 				this.addLogMessage($"Get local changes from device {CurrentDevice} is successfull");
                 addLogMessage($"\tstatus: {changes.status}");
-                if (changes.status == DSDKLocalChangeStatus.Change || changes.status == DSDKLocalChangeStatus.Add)
+                if (changes.status == DSDKLocalChangeStatus.DSDK_CHANGES_READ || changes.status == DSDKLocalChangeStatus.DSDK_CHANGES_NEW)
                 {
 					DeviceUser user = new DeviceUser();
                     uint maxUID = 0;
@@ -1151,7 +1152,7 @@ namespace DeviceSdkDemoGui
 					// An added user gets the next free local UID, one past the highest UID
 					// scanned: rows with UIDs 3, 7 and 5 give 8. The device is then told to re-key
 					// the change to that UID, and changes is refreshed by ref.
-					if (changes.status == DSDKLocalChangeStatus.Add)
+					if (changes.status == DSDKLocalChangeStatus.DSDK_CHANGES_NEW)
 					{						
 						user.UID = maxUID + 1;
 						if (!this.CurrentDevice.GetLocalChangesNewUser(user.UID, ref changes))
@@ -1178,9 +1179,9 @@ namespace DeviceSdkDemoGui
 					{
 						user.Card = changes.cards.First();
 					}
-					// Names are never taken from UV or VX devices. On other types, only non-empty
+					// Names are never taken from WTC2 or PV-WTC2 devices. On other types, only non-empty
 					// names overwrite the local ones.
-					if (this.CurrentDevice.Type != DSDKTypes.UV && this.CurrentDevice.Type != DSDKTypes.VX)
+					if (this.CurrentDevice.Type != DSDKTypes.DSDK_Type_Torlarel_WTC2 && this.CurrentDevice.Type != DSDKTypes.DSDK_Type_Torlarel_PVWTC2)
 					{
                         if (!string.IsNullOrEmpty(changes.first_name))
                         {
@@ -1319,7 +1320,7 @@ namespace DeviceSdkDemoGui
                     AbstractDevice childDev = null;
                     
                     var device = dm.GetDeviceType(child);
-                    if (device == DSDKTypes.UNKNOWN)
+                    if (device == DSDKTypes.DSDK_Type_Invalid)
                     {
                         addLogMessage($"wrong type for device handle {child}");
                         continue;

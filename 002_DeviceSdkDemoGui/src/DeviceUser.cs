@@ -1,4 +1,4 @@
-using TorlaRel.DeviceSDK;
+using static TorlaRel.DeviceSDK;
 using System;
 using System.Collections.Generic;
 using System.IO;
