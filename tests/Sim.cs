@@ -10,6 +10,15 @@ namespace TorlaRel.Tests
     /// </summary>
     internal static class Sim
     {
+        /// <summary>
+        /// The wrappers' finalizers write to the console, and those left for the test domain's
+        /// unload may run after its console stream is closed.
+        /// </summary>
+        static Sim()
+        {
+            Console.SetOut(TextWriter.Null);
+        }
+
         public const string Network =
             "device 2 1001 127.0.0.1 15001\nparam 1001 0x06 5\nparam 1001 0x20 50\n" +
             "device 6 1003 127.0.0.1 15003\ndevice 100 2001 - 0 1003\ndevice 101 2002 - 0 1003\n" +
