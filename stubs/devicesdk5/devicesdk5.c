@@ -502,8 +502,9 @@ int dsdk_get_update_firmware_status(void *lib, uint32_t id, int *state, int *pro
     int step = dv->upd_step;
     *state = step == 0 ? UFS_NONE : step == 1 ? UFS_STARTED : step < 5 ? UFS_UPDATING : UFS_FINISHED;
     *progress = step == 0 ? 0 : step < 5 ? (step - 1) * 25 : 100;
-    if (step == 4) dv->updates++;
-    if (step > 0 && step < 5) dv->upd_step++;
+    /* the status call that first reports FINISHED counts the update (step 6: counted) */
+    if (step == 5) dv->updates++;
+    if (step > 0 && step < 6) dv->upd_step++;
     return ERR_OK;
 }
 
