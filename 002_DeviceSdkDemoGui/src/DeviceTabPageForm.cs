@@ -1007,8 +1007,8 @@ namespace DeviceSdkDemoGui
 
 			List<uint> serials = new List<uint>();
 			List<DSDK_USER_TEMPLATE> templates;
-            // On the identification server (IS), the user picks which devices get access. The list comes from the grid
-            // passed to SetDataGridViewDevices, which must have been called first.
+            // On the identification server (IS), the user picks which devices get access. The list
+            // comes from the grid passed to SetDataGridViewDevices, which must have been called first.
             if (this.CurrentDevice.Type == DSDKTypes.DSDK_Type_Torlarel_IS)
             {
 				DeviceAccessDialog deviceAccessDialog = new DeviceAccessDialog();
