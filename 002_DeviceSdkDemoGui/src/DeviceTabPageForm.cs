@@ -78,7 +78,7 @@ namespace DeviceSdkDemoGui
 		private void updateUserControlsState()
 		{
 			bool rowSelected = dgvUsers.SelectedRows.Count > 0;
-			this.tsBtnCreateUser.Enabled = rowSelected;
+			this.tsBtnCreateUser.Enabled = true;
 			this.tsBtnEditUser.Enabled = rowSelected;
 			this.tsBtnDeleteUser.Enabled = rowSelected;
 			this.tsBtnAddUserToDevice.Enabled = this.tsBtnRemoveUserFromDevice.Enabled = rowSelected && CurrentDevice.HasFeature(Features.User);

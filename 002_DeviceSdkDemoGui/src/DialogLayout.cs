@@ -31,8 +31,9 @@ namespace DeviceSdkDemoGui
         }
 
         /// <summary>
-        /// OK closes with DialogResult.OK unless its own Click handler sets DialogResult back to
-        /// None.
+        /// OK and Cancel close the dialog with their DialogResult. A dialog that checks its fields
+        /// clears OK's DialogResult and sets DialogResult.OK itself once the check passes, since
+        /// Mono closes a modal Form as soon as its DialogResult is set.
         /// </summary>
         public static Button AddButtons(TableLayoutPanel table, Form dialog)
         {

@@ -135,7 +135,8 @@ namespace DeviceSdkDemoGui
 		}
 
 		/// <summary>
-		/// A number box holding no number keeps the dialog open.
+		/// A number box holding no number keeps the dialog open; OK closes it only once all are
+		/// numbers.
 		/// </summary>
 		private void btnOK_Click(object sender, EventArgs e)
 		{
@@ -143,7 +144,6 @@ namespace DeviceSdkDemoGui
 			if (!UInt32.TryParse(tbUID.Text, out uid) || !UInt32.TryParse(tbPin.Text, out pin) || !UInt32.TryParse(tbScheduleId.Text, out scheduleId))
 			{
 				MessageBox.Show(this, "UID, pin and schedule id must be numbers", Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
-				DialogResult = DialogResult.None;
 				return;
 			}
 			User.UID = uid;
@@ -156,6 +156,7 @@ namespace DeviceSdkDemoGui
 			User.Snils = tbSnils.Text;
 			User.PhotoPath = tbPhotoPath.Text;
 			User.Templates = templates;
+			DialogResult = DialogResult.OK;
 		}
 
 		private void InitializeComponent()
@@ -178,7 +179,9 @@ namespace DeviceSdkDemoGui
 			btnPhoto.Click += new EventHandler(btnPhoto_Click);
 			btnRemoveTemplate.Click += new EventHandler(btnRemoveTemplate_Click);
 			btnScan.Click += new EventHandler(btnScan_Click);
-			DialogLayout.AddButtons(table, this).Click += new EventHandler(btnOK_Click);
+			Button btnOK = DialogLayout.AddButtons(table, this);
+			btnOK.DialogResult = DialogResult.None;
+			btnOK.Click += new EventHandler(btnOK_Click);
 		}
 	}
 }

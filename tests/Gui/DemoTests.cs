@@ -116,6 +116,8 @@ namespace TorlaRel.Tests
                 var logs = new List<DSDK_LOG_RECORD>();
                 device.GetLogs(ref logs);
                 Assert.Equal(new ushort[] { 0x0017, 0x0057, 0x0026, 0x0067, 0x0047 }, logs.Select(l => l.event_code));
+                Ui.Get<DataGridView>(page, "dgvUsers").Rows.RemoveAt(0);
+                Assert.True(Ui.Get<ToolStripButton>(page, "tsBtnCreateUser").Enabled);
             }
         }
 
