@@ -74,9 +74,8 @@ namespace TorlaRel
         {
             string s = "TorlaRel WTC2";
             
-            // This compares only with String.Empty, so a null Address also takes the first branch
-            // and gets formatted.
-            if (this.Address != String.Empty)
+            // A null Address, as before the first connect, also gives the bare model name.
+            if (!String.IsNullOrEmpty(this.Address))
                 return s + String.Format(" ({0}:{1} sn:{2})", this.Address, this.Port, this.Serial);
             else
                 return s;
@@ -506,7 +505,7 @@ namespace TorlaRel
         protected override string DeviceName()
         {
             string s = "TorlaRel 5M";
-            if (this.Address != String.Empty)
+            if (!String.IsNullOrEmpty(this.Address))
                 return s + String.Format(" ({0}:{1} sn:{2})", this.Address, this.Port, this.Serial);
             else
                 return s;

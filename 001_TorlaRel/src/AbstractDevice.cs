@@ -524,7 +524,7 @@ namespace TorlaRel
         protected override string DeviceName()
         {
             string str = "TorlaRel 4";
-            if (Address != String.Empty)
+            if (!String.IsNullOrEmpty(Address))
             {
                 str += String.Format(" ({0}:{1} sn:{2})", Address, Port, Serial);
             }

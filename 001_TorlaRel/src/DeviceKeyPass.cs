@@ -55,7 +55,7 @@ namespace TorlaRel
         protected override string DeviceName()
         {
             var res = "TorlaRel KeyPass";
-            if (Address != String.Empty)
+            if (!String.IsNullOrEmpty(Address))
             {
                 res += String.Format(" ({0}:{1} sn:{2})", Address, Port, Serial);
             }

@@ -66,9 +66,9 @@ namespace TorlaRel
         protected override string DeviceName()
         {
             String name = "TorlaRel PV-WTC2";
-            // The address, port and serial are appended only when Address is not exactly
-            // String.Empty. A null Address fails this check, so it still gets the suffix.
-            if (Address != String.Empty)
+            // The address, port and serial are appended only when Address is set. A null Address,
+            // as before the first connect, gives the bare model name too.
+            if (!String.IsNullOrEmpty(Address))
                 name += String.Format(" ({0}:{1} sn:{2})", Address, Port, Serial);
             return name;
         }

@@ -53,7 +53,7 @@ namespace TorlaRel
         protected override string DeviceName()
         {
             String name = "TorlaRel Prox-E";
-            if (Address != String.Empty)
+            if (!String.IsNullOrEmpty(Address))
                 name += String.Format(" ({0}:{1} sn:{2})", Address, Port, Serial);
             return name;
         }

@@ -67,7 +67,7 @@ namespace TorlaRel
         {
             var res = "TorlaRel Quasar";
             // Address, port and serial are appended only when an address is set.
-            if (Address != string.Empty)
+            if (!string.IsNullOrEmpty(Address))
             {
                 res += string.Format(" ({0}:{1} sn:{2})", Address, Port, Serial);
             }

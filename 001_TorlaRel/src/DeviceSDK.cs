@@ -1923,11 +1923,13 @@ namespace TorlaRel
                 // The buffer size is passed so native code knows how much room it has. The buffer
                 // is reused from the work-model size constant.
                 err = dsdk_get_identification_mode(handle, id, out is_server_mode, member, DSDK_WORK_MODEL_NAME_SIZE, out srv_port);
-                // The buffer is read even when the call fails, so srv_address may then hold
-                // whatever the buffer contained.
-                byte[] data = new byte[DSDK_WORK_MODEL_NAME_SIZE];
-                Marshal.Copy(member, data, 0, DSDK_WORK_MODEL_NAME_SIZE);
-                srv_address = stringFromASCIIBytes(data);
+                // The buffer is read only when the call succeeds; otherwise srv_address stays empty.
+                if (err == BSSDKErrors.DSDK_ERR_OK)
+                {
+                    byte[] data = new byte[DSDK_WORK_MODEL_NAME_SIZE];
+                    Marshal.Copy(member, data, 0, DSDK_WORK_MODEL_NAME_SIZE);
+                    srv_address = stringFromASCIIBytes(data);
+                }
             }
             finally
             {

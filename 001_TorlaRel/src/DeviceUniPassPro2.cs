@@ -58,7 +58,7 @@ namespace TorlaRel
         protected override string DeviceName()
         {
             String name = "TorlaRel UniPass Pro 2";
-            if (Address != String.Empty)
+            if (!String.IsNullOrEmpty(Address))
                 name += String.Format(" ({0}:{1} sn:{2})", Address, Port, Serial);
             return name;
         }
