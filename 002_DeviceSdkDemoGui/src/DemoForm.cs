@@ -127,6 +127,11 @@ namespace DeviceSdkDemoGui
 			tabDevices.SelectedTab = page;
 		}
 
+		/// <summary>
+		/// The last row menu shown, disposed when the next one is made.
+		/// </summary>
+		private ContextMenuStrip openMenu;
+
 		private void showOpenMenu(DataGridView grid, MouseEventArgs e)
 		{
 			int row = grid.HitTest(e.X, e.Y).RowIndex;
@@ -134,7 +139,8 @@ namespace DeviceSdkDemoGui
 			{
 				return;
 			}
-			ContextMenuStrip strip = new ContextMenuStrip();
+			openMenu?.Dispose();
+			ContextMenuStrip strip = openMenu = new ContextMenuStrip();
 			strip.Items.Add("Open").Click += (s, a) => openDevice(grid.Rows[row].Tag);
 			strip.Show(grid, e.Location);
 		}

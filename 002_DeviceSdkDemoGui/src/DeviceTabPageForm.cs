@@ -703,8 +703,12 @@ namespace DeviceSdkDemoGui
 					// Tag holds the parameter id boxed as uint and must be unboxed as exactly that
 					// type.
 					param.id = (uint)control.Tag;
-					// The text must parse as an unsigned 32-bit number.
-					param.value = UInt32.Parse((control as TextBox).Text);
+					// Text that is not an unsigned 32-bit number is logged and not sent.
+					if (!UInt32.TryParse((control as TextBox).Text, out param.value))
+					{
+						addLogMessage($"wrong value {(control as TextBox).Text} for {param.id}");
+						continue;
+					}
 					listParams.Add(param);
 				}
 				else if (control is NumericUpDown)
@@ -1241,6 +1245,7 @@ namespace DeviceSdkDemoGui
 							{
 								photoFormat = ".bin";
 							}
+							photo.Dispose();
 						}
 						user.PhotoPath = $@"{this.dbpath}/{DemoForm.FileUtils.NextFileName(file.DirectoryName, "photo", $@"photo*{photoFormat}")}{photoFormat}";
 						using (BinaryWriter bw = new BinaryWriter(File.Open(user.PhotoPath, FileMode.Create)))
@@ -1305,8 +1310,8 @@ namespace DeviceSdkDemoGui
 		}
 
 		/// <summary>
-		/// Each handle found is typed through the manager. Unknown types are skipped and the rest
-		/// are added to Children. The grid is rebuilt from Children even when the search fails.
+		/// Each handle found is typed through the manager. Handles already in Children and unknown
+		/// types are skipped and the rest are added to Children. The grid is rebuilt from Children even when the search fails.
 		/// </summary>
 		private void tsBtnUpdateChildList_Click(object sender, EventArgs e)
 		{
@@ -1318,7 +1323,11 @@ namespace DeviceSdkDemoGui
                 foreach (UInt32 child in childs)
                 {
                     AbstractDevice childDev = null;
-                    
+                    // A child found by an earlier search is listed already.
+                    if (CurrentDevice.Children.Any(c => c.HDevice == child))
+                    {
+                        continue;
+                    }
                     var device = dm.GetDeviceType(child);
                     if (device == DSDKTypes.DSDK_Type_Invalid)
                     {
@@ -1362,6 +1371,11 @@ namespace DeviceSdkDemoGui
 			}
 		}
 
+		/// <summary>
+		/// The last row menu shown, disposed when the next one is made.
+		/// </summary>
+		private ContextMenuStrip userMenu;
+
 		private void dgvUsers_MouseClick(object sender, MouseEventArgs e)
 		{
 			if (e.Button == MouseButtons.Right)
@@ -1372,7 +1386,8 @@ namespace DeviceSdkDemoGui
 				{
 					dgvUsers.ClearSelection();
 					dgvUsers.Rows[clickedRow].Selected = true;
-					var strip = new ContextMenuStrip();
+					userMenu?.Dispose();
+					var strip = userMenu = new ContextMenuStrip();
 					var editUserMenu = strip.Items.Add("Edit user", Properties.Resources.common_edit);
 					editUserMenu.Tag = dgvUsers.SelectedRows[0].Tag;
 					editUserMenu.Click += tool_strip_menu_item_clicked;

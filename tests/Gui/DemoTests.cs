@@ -70,6 +70,14 @@ namespace TorlaRel.Tests
                 Ui.Device(page).GetSystemParameters(ref read);
                 Assert.Equal(120u, read.Single(p => p.id == 0x20).value);
             }
+            using (var ui = new Ui("device 4 1007 127.0.0.1 15007\nparam 1007 12 5\n"))
+            {
+                var page = Connected(ui, 0);
+                Ui.Click(page, "tsBtnGetSysParams_Click");
+                Ui.Get<TableLayoutPanel>(page, "sysParamsTableLayoutPanel").Controls.OfType<TextBox>().Single().Text = "12a";
+                Ui.Click(page, "tsBtnSetSysParams_Click");
+                Assert.Contains("wrong value 12a for 12", ui.Log);
+            }
         }
 
         [Fact]
