@@ -1311,7 +1311,8 @@ namespace DeviceSdkDemoGui
 
 		/// <summary>
 		/// Each handle found is typed through the manager. Handles already in Children and unknown
-		/// types are skipped and the rest are added to Children. The grid is rebuilt from Children even when the search fails.
+		/// types are skipped and the rest are added to Children. The grid is rebuilt from Children
+		/// even when the search fails.
 		/// </summary>
 		private void tsBtnUpdateChildList_Click(object sender, EventArgs e)
 		{
