@@ -558,7 +558,8 @@ namespace DeviceSdkDemoGui
 
 		private void dgvChildDevices_KeyDown(object sender, KeyEventArgs e)
 		{
-			if (e.KeyCode == Keys.Enter)
+			// Enter in a grid with no selected row opens nothing.
+			if (e.KeyCode == Keys.Enter && dgvChildDevices.SelectedRows.Count > 0)
 			{
 				this.createNewTab?.Invoke(this.dgvChildDevices.SelectedRows[0].Tag);
 				// Marking Enter handled keeps the grid from also moving the selection to the next
@@ -1365,7 +1366,8 @@ namespace DeviceSdkDemoGui
 
 		private void dgvUsers_KeyDown(object sender, KeyEventArgs e)
 		{
-			if (e.KeyCode == Keys.Enter)
+			// Enter in a grid with no selected row opens nothing.
+			if (e.KeyCode == Keys.Enter && dgvUsers.SelectedRows.Count > 0)
 			{
 				this.editUser();
 				e.Handled = true;

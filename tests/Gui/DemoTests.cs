@@ -126,6 +126,7 @@ namespace TorlaRel.Tests
                 Assert.Equal(new ushort[] { 0x0017, 0x0057, 0x0026, 0x0067, 0x0047 }, logs.Select(l => l.event_code));
                 Ui.Get<DataGridView>(page, "dgvUsers").Rows.RemoveAt(0);
                 Assert.True(Ui.Get<ToolStripButton>(page, "tsBtnCreateUser").Enabled);
+                Ui.Click(page, "dgvUsers_KeyDown", new KeyEventArgs(Keys.Enter));
             }
         }
 
@@ -154,6 +155,7 @@ namespace TorlaRel.Tests
             using (var ui = new Ui())
             {
                 var page = Connected(ui, 1);
+                Ui.Click(page, "dgvChildDevices_KeyDown", new KeyEventArgs(Keys.Enter));
                 Ui.Click(page, "tsBtnUpdateChildList_Click");
                 var rows = Ui.Get<DataGridView>(page, "dgvChildDevices").Rows.Cast<DataGridViewRow>();
                 Assert.Equal(new[] { "Torlarel Mini 2001", "Torlarel RFID 2002" }, rows.Select(r => $"{r.Cells[0].Value} {r.Cells[1].Value}"));

@@ -35,9 +35,9 @@ namespace TorlaRel.Tests
             return (T)(field != null ? field.GetValue(owner) : owner.GetType().GetProperty(name, Any).GetValue(owner));
         }
 
-        public static void Click(object owner, string handler)
+        public static void Click(object owner, string handler, EventArgs args = null)
         {
-            owner.GetType().GetMethod(handler, Any).Invoke(owner, new object[] { null, EventArgs.Empty });
+            owner.GetType().GetMethod(handler, Any).Invoke(owner, new object[] { null, args ?? EventArgs.Empty });
         }
 
         public string Log => Get<TextBox>(Form, "tbLog").Text;
