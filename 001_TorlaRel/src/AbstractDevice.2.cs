@@ -82,11 +82,11 @@ namespace TorlaRel
         }
 
         /// <summary>
-        /// The only template format both models report is 2001.
+        /// The only template format both models report is DSDK_TF_FINGER.
         /// </summary>
         public override List<int> SupportedTemplFormatList()
         {
-            return new List<int> { 2001 };
+            return new List<int> { (int)DSDKTemplateFormat.DSDK_TF_FINGER };
         }
 
         /// <summary>
@@ -513,7 +513,7 @@ namespace TorlaRel
 
         public override List<int> SupportedTemplFormatList()
         {
-            return new List<int> { 2001 };
+            return new List<int> { (int)DSDKTemplateFormat.DSDK_TF_FINGER };
         }
 
         public override int EnrollMinTemplateQuality()

@@ -567,7 +567,7 @@ namespace TorlaRel
         {
             // The only template format this model accepts. Lists for other models hold their own
             // codes.
-            return new List<Int32>() { 2001 };
+            return new List<Int32>() { (int)DeviceSDK.DSDKTemplateFormat.DSDK_TF_FINGER };
         }
 
         public override int EnrollMinTemplateQuality()

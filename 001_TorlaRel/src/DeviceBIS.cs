@@ -52,7 +52,13 @@ namespace TorlaRel
         public override List<int> SupportedTemplFormatList()
         {
             // Template format codes; the order is kept as listed.
-            return new List<int>() { 2001, 2, 3, 13 };
+            return new List<int>()
+            {
+                (int)DeviceSDK.DSDKTemplateFormat.DSDK_TF_FINGER,
+                (int)DeviceSDK.DSDKTemplateFormat.DSDK_TF_PB_PVS,
+                (int)DeviceSDK.DSDKTemplateFormat.DSDK_TF_PB_PVS3,
+                (int)DeviceSDK.DSDKTemplateFormat.DSDK_TF_FACE
+            };
         }
     }
 }

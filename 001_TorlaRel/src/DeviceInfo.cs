@@ -34,14 +34,12 @@ namespace TorlaRel
 
         public string Port()
         {
-            var dev = Device;
-            return dev.port.ToString();
+            return Device.port.ToString();
         }
 
         public string Serial()
         {
-            var dev = Device;
-            return dev.serial.ToString();
+            return Device.serial.ToString();
         }
 
         /// <summary>

@@ -101,7 +101,7 @@ namespace TorlaRel
 
         public DeviceSDK.DSDKTypes GetDeviceType(uint hdev)
         {
-            return (DeviceSDK.DSDKTypes)DeviceSDK.dsdk_get_type(HLib, hdev);
+            return DeviceSDK.dsdk_get_type(HLib, hdev);
         }
     }
 }

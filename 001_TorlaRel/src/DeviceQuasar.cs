@@ -78,7 +78,12 @@ namespace TorlaRel
         /// </summary>
         public override List<int> SupportedTemplFormatList()
         {
-            return new List<int>() { 13, 400, 5000 };
+            return new List<int>()
+            {
+                (int)DeviceSDK.DSDKTemplateFormat.DSDK_TF_FACE,
+                (int)DeviceSDK.DSDKTemplateFormat.DSDK_TF_3DiVi,
+                (int)DeviceSDK.DSDKTemplateFormat.DSDK_TF_Image
+            };
         }
         public override int EnrollMinTemplateQuality()
         {

@@ -68,7 +68,13 @@ namespace TorlaRel
 
         public override List<int> SupportedTemplFormatList()
         {
-            return new List<int>() { 3, 13, 400, 5000 };
+            return new List<int>()
+            {
+                (int)DeviceSDK.DSDKTemplateFormat.DSDK_TF_PB_PVS3,
+                (int)DeviceSDK.DSDKTemplateFormat.DSDK_TF_FACE,
+                (int)DeviceSDK.DSDKTemplateFormat.DSDK_TF_3DiVi,
+                (int)DeviceSDK.DSDKTemplateFormat.DSDK_TF_Image
+            };
         }
         public override int EnrollMinTemplateQuality()
         {

@@ -180,6 +180,7 @@ namespace TorlaRel
         private const int DSDK_USER_NAME_LENGTH = 64;
         private const int DSDK_MAX_PARAMETES_COUNT = 255;
         private const int DSDK_MAX_IO_EVENT_COUNT = 255;
+        private const int DSDK_MAX_DEVICE_COUNT = 100;
         private const int DSDK_MAX_USER_CARD_COUNT = 10;
         private const int DSDK_WORK_MODEL_NAME_SIZE = 256;
         private const int DSDK_MAX_LOCAL_CHANGES_TEMPLATES = 20;
@@ -935,7 +936,7 @@ namespace TorlaRel
         public static BSSDKErrors dsdk_search_devices(IntPtr handle,
                                                       ref List<DSDK_DEVICE> device_list)
         {
-            int count = DSDK_PALM_LEFT;
+            int count = DSDK_MAX_DEVICE_COUNT;
             IntPtr unmanagedArray = Marshal.AllocHGlobal(count * Marshal.SizeOf(typeof(DSDK_DEVICE)));
             BSSDKErrors err = BSSDKErrors.DSDK_ERR_OK;
             try
@@ -968,7 +969,7 @@ namespace TorlaRel
                                                       uint id,
                                                       ref List<uint> device_list)
         {
-            int count = DSDK_PALM_LEFT;
+            int count = DSDK_MAX_DEVICE_COUNT;
             IntPtr unmanagedArray = Marshal.AllocHGlobal(count * Marshal.SizeOf(typeof(uint)));
             BSSDKErrors err = BSSDKErrors.DSDK_ERR_OK;
             try
@@ -1134,11 +1135,10 @@ namespace TorlaRel
             Array.Resize(ref mask_bytes, DSDK_MAX_HOST_ADDR_SIZE);
             byte[] gate_bytes = Encoding.ASCII.GetBytes(gate);
             Array.Resize(ref gate_bytes, DSDK_MAX_HOST_ADDR_SIZE);
-            // Convert.ToByte takes a radix as its second argument, and DSDK_MAX_HOST_ADDR_SIZE is
-            // 16, so each colon-separated part is read as hex. For example, "0A:1B:2C:3D:4E:5F"
-            // gives the bytes 0x0A, 0x1B, 0x2C, 0x3D, 0x4E, 0x5F. A part that is not valid hex
-            // throws before any unmanaged memory is allocated.
-            byte[] mac_bytes = mac.Split(':').Select(x => Convert.ToByte(x, DSDK_MAX_HOST_ADDR_SIZE)).ToArray();
+            // Each colon-separated part is read as hex. For example, "0A:1B:2C:3D:4E:5F" gives the
+            // bytes 0x0A, 0x1B, 0x2C, 0x3D, 0x4E, 0x5F. A part that is not valid hex throws before
+            // any unmanaged memory is allocated.
+            byte[] mac_bytes = mac.Split(':').Select(x => Convert.ToByte(x, 16)).ToArray();
             // Pads a MAC with fewer than six parts with zero bytes and drops any bytes past the
             // sixth, so the copy below always moves exactly DSDK_MAC_ADDR_SIZE bytes.
             Array.Resize(ref mac_bytes, DSDK_MAC_ADDR_SIZE);

@@ -96,9 +96,8 @@ namespace DeviceSdkDemoGui
 				foreach (AbstractDevice childDevice in CurrentDevice.Children.ToArray())
 				{
 					string[] row = new string[] { DeviceInfo.TypeToString(childDevice.Type).ToString(), childDevice.Serial.ToString() };
-					int rowIndex;
                     // The row Tag holds the device that double-click or Enter opens in a new tab.
-                    dgvChildDevices.Rows[rowIndex = dgvChildDevices.Rows.Add(row)].Tag = childDevice;
+                    dgvChildDevices.Rows[dgvChildDevices.Rows.Add(row)].Tag = childDevice;
                     this.addLogMessage($"\tfound child device: {childDevice.ToString()}");
 				}
 			}
@@ -606,7 +605,7 @@ namespace DeviceSdkDemoGui
 							// Items are Tuple<int, string> with the raw value in Item1. The set
 							// handler reads SelectedItem back as that type, so both sides must
 							// match.
-							if ((Int64)param.value == val.Item1)
+							if (param.value == val.Item1)
 							{
 								paramVal.SelectedIndex = paramVal.Items.Count - 1;
 							}
