@@ -3,7 +3,7 @@
  * to cannot be had here, so this library simulates both in memory: each dsdk_create reads the
  * simulated network from the file named by DSDK_STUB_DEVICES (see devices.txt beside this file)
  * and every command works on that in-memory state. No network traffic is made.
- * Exports the calls that 001_TorlaRel/src/DeviceSDK.cs declares and the project's code uses,
+ * Exports the calls that TorlaRel/src/DeviceSDK.cs declares and the project's code uses,
  * with the structs laid out as DeviceSDK.cs marshals them.
  */
 #include <arpa/inet.h>
