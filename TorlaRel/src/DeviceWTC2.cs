@@ -82,7 +82,7 @@ namespace TorlaRel
         }
 
         /// <summary>
-        /// The only template format both models report is DSDK_TF_FINGER.
+        /// The only template format WTC2 reports is DSDK_TF_FINGER, the same as 5M.
         /// </summary>
         public override List<int> SupportedTemplFormatList()
         {
